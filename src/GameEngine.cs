@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GameEngine : MonoBehaviour
+{
+    //現在のステージ数
+    public static int stage_num;
+}
