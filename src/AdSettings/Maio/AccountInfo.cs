@@ -100,14 +100,14 @@ namespace AdSettings.Maio{
 			/// </summary>
 			public string GetOtherSpotID(string spottag)
 			{
-				string _tag = "DemoPublisherSpot";
+				string _spotid = "DemoPublisherSpot";
 				for(int n=0;n<android.GetOtherSpotID.Count;n++)
 				{
 					if(android.GetOtherSpotID[n].tag == spottag)
-						_tag = android.GetOtherSpotID[n].spotid;
+						_spotid = android.GetOtherSpotID[n].spotid;
 
 				}
-				return _tag;
+				return _spotid;
 			}
 
 		}
